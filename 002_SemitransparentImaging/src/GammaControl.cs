@@ -1,0 +1,230 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using SemitransparentImaging.Properties;
+namespace SemitransparentImaging
+{
+	/// <summary>
+	/// Sets the gamma of the red, green and blue channels of the active picture.
+	/// </summary>
+	public class GammaControl : UserControl
+	{
+		private PictureBox activePictureBox;
+		private Bitmap sourceBitmap;
+		public Thread thread;
+		private AutoResetEvent updateEvent;
+		private double redGamma;
+		private double greenGamma;
+		private double blueGamma;
+		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components;
+		private ControlSet CtrlRed;
+		public ControlSet CtrlGreen;
+		public ControlSet CtrlBlue;
+
+		public PictureBox ActivePictureBox
+		{
+			set
+			{
+				if (value != null)
+				{
+                    if (activePictureBox != value)
+					{
+						activePictureBox = value;
+						try
+						{
+							if (sourceBitmap != null)
+							{
+								sourceBitmap.Dispose();
+							}
+						}
+						catch
+						{
+						}
+						sourceBitmap = null;
+						if (activePictureBox.ImageLocation != null)
+						{
+							sourceBitmap = new Bitmap(activePictureBox.ImageLocation);
+						}
+					}
+				}
+			}
+			get
+			{
+				return activePictureBox;
+			}
+		}
+
+		public GammaControl()
+		{
+			InitializeComponent();
+
+			//system setup
+			CtrlRed.Text = "Red";
+			CtrlGreen.Text = "Green";
+			CtrlBlue.Text = "Blue";
+
+			CtrlRed.ValueChanged += new EventHandler(OnValueChanged);
+			CtrlGreen.ValueChanged += new EventHandler(OnValueChanged);
+			CtrlBlue.ValueChanged += new EventHandler(OnValueChanged);
+
+			CtrlRed.trackBar.Maximum = 255;
+			CtrlRed.numericUpDown.Maximum = 255;
+
+			CtrlGreen.trackBar.Maximum = 255;
+			CtrlGreen.numericUpDown.Maximum = 255;
+
+			CtrlBlue.trackBar.Maximum = 255;
+			CtrlBlue.numericUpDown.Maximum = 255;
+
+			updateEvent = new AutoResetEvent(false);
+			thread = new Thread(new ThreadStart(ProcessLoop));
+			thread.Name = "Gamma";
+			thread.IsBackground = true;
+			thread.Start();
+
+		}
+
+		private void OnValueChanged(object sender, EventArgs e)
+		{
+			redGamma = CtrlRed.trackBar.Value/51.0;
+			greenGamma = CtrlGreen.trackBar.Value/51.0;
+			blueGamma = CtrlBlue.trackBar.Value/51.0;
+
+			if (redGamma!=0 || greenGamma !=0 || blueGamma !=0)
+			{
+				if (redGamma <=0)
+				{
+					redGamma = 0.2;
+				}
+				if (greenGamma<=0)
+				{
+					greenGamma = 0.2;
+				}
+				if (blueGamma <=0)
+				{
+					blueGamma = 0.2;
+				}
+			}
+
+			updateEvent.Set();
+		}
+
+		private void ProcessLoop()
+		{
+			while (true)
+			{
+				updateEvent.WaitOne();
+				if (ActivePictureBox != null)
+				{
+					if (sourceBitmap != null)
+					{
+						ActivePictureBox.Image = ImageProcessing.Gamma(new Bitmap(sourceBitmap), redGamma, greenGamma, blueGamma);
+						RefreshPicture();
+					}
+				}
+			}
+		}
+
+		private delegate void RefreshDelegate();
+		private void RefreshPicture()
+		{
+			try
+			{
+				RefreshDelegate payloadDelegate = new RefreshDelegate(ActivePictureBox.Refresh);
+				Invoke(payloadDelegate);
+			}
+			catch
+			{
+			}
+		}
+
+		public void RefreshValues()
+		{
+			CtrlGreen.numericUpDown.Value = 0;
+			CtrlRed.numericUpDown.Value = 0;
+			CtrlBlue.numericUpDown.Value = 0;
+		}
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void  Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if ( components != null )
+					components.Dispose();
+				try
+				{
+					if (sourceBitmap != null)
+					{
+						sourceBitmap.Dispose();
+					}
+				}
+				catch
+				{
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Component Designer generated code
+		/// <summary> 
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.CtrlBlue = new SemitransparentImaging.ControlSet();
+			this.CtrlGreen = new SemitransparentImaging.ControlSet();
+			this.CtrlRed = new SemitransparentImaging.ControlSet();
+			this.SuspendLayout();
+			// 
+			// CtrlBlue
+			// 
+			this.CtrlBlue.BackColor = System.Drawing.Color.Transparent;
+			this.CtrlBlue.Location = new System.Drawing.Point(3, 94);
+			this.CtrlBlue.Name = "CtrlBlue";
+			this.CtrlBlue.Size = new System.Drawing.Size(173, 63);
+			this.CtrlBlue.TabIndex = 2;
+			this.CtrlBlue.Value = 0;
+			// 
+			// CtrlGreen
+			// 
+			this.CtrlGreen.BackColor = System.Drawing.Color.Transparent;
+			this.CtrlGreen.Location = new System.Drawing.Point(2, 47);
+			this.CtrlGreen.Name = "CtrlGreen";
+			this.CtrlGreen.Size = new System.Drawing.Size(173, 63);
+			this.CtrlGreen.TabIndex = 1;
+			this.CtrlGreen.Value = 0;
+			// 
+			// CtrlRed
+			// 
+			this.CtrlRed.BackColor = System.Drawing.Color.Transparent;
+			this.CtrlRed.Location = new System.Drawing.Point(3, 2);
+			this.CtrlRed.Name = "CtrlRed";
+			this.CtrlRed.Size = new System.Drawing.Size(173, 63);
+			this.CtrlRed.TabIndex = 0;
+			this.CtrlRed.Value = 0;
+			// 
+			// BrightnessContrastControl
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.BackColor = System.Drawing.Color.Transparent;
+			this.Controls.Add(this.CtrlBlue);
+			this.Controls.Add(this.CtrlGreen);
+			this.Controls.Add(this.CtrlRed);
+			this.Name = "BrightnessContrastControl";
+			this.Size = new System.Drawing.Size(179, 146);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+	}
+}
