@@ -56,6 +56,7 @@ namespace SemitransparentTests
             Assert.Equal(this.form.CornerRadius, this.Get<ControlSet>("CtlCornerRadius").Value);
             Assert.Equal(this.form.ControlBoxHeight, this.Get<ControlSet>("CtlControlBoxHeight").Value);
             Assert.True(this.form.TPanel.FindForm().Visible);
+            Assert.InRange(this.form.CloseButton.Parent.Right, this.form.ClientSize.Width - 10, this.form.ClientSize.Width);
         }
 
         [Fact]

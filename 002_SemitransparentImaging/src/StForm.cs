@@ -111,12 +111,12 @@ namespace SemitransparentForm
         }
 
         /// <summary>
-        /// Keeps the button container as high as the control box, and the overlay over the client
-        /// area below it, shown while this form is shown and not minimized.
+        /// Keeps the button container at the right end of the control box, and the overlay over the
+        /// client area below it, shown while this form is shown and not minimized.
         /// </summary>
         private void LayoutOverlay()
         {
-            this.controlBoxPanel.Height = this.controlBoxHeight;
+            this.controlBoxPanel.SetBounds(this.ClientSize.Width - this.controlBoxPanel.Width - 3, 0, this.controlBoxPanel.Width, this.controlBoxHeight);
             if (this.IsHandleCreated)
             {
                 // The form is borderless: its client area starts at its Location.
@@ -289,13 +289,11 @@ namespace SemitransparentForm
             // 
             // controlBoxPanel
             // 
-            this.controlBoxPanel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.controlBoxPanel.BackColor = Color.Transparent;
             this.controlBoxPanel.Controls.Add(this.HelpStButton);
             this.controlBoxPanel.Controls.Add(this.MinimizeButton);
             this.controlBoxPanel.Controls.Add(this.MaximizeButton);
             this.controlBoxPanel.Controls.Add(this.CloseButton);
-            this.controlBoxPanel.Location = new Point(231, 0);
             this.controlBoxPanel.Name = "controlBoxPanel";
             this.controlBoxPanel.Size = new Size(66, 26);
             // 
