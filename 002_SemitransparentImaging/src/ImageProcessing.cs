@@ -12,8 +12,7 @@ namespace SemitransparentImaging
     {
         public static Bitmap Brightness(Bitmap bitmap, int n)
         {
-            byte[] table = Table(c => c + n);
-            return Apply(bitmap, table, table, table);
+            return Color(bitmap, n, n, n);
         }
 
         public static Bitmap Contrast(Bitmap bitmap, sbyte n)
