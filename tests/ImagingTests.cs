@@ -54,14 +54,20 @@ namespace SemitransparentTests
             AssertPixel(ImageProcessing.Gamma(Pixels(colors), 2, 0.5, 1), 0, 255, 128, 16, 64);
         }
 
+        private static string Save(Bitmap picture)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            using (picture)
+            {
+                picture.Save(path, ImageFormat.Png);
+            }
+            return path;
+        }
+
         [Fact]
         public void EachControlsSliderAdjustsThePictureAndRefreshValuesBringsItBack()
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
-            using (Bitmap original = Pixels(Color.FromArgb(100, 100, 100)))
-            {
-                original.Save(path, ImageFormat.Png);
-            }
+            string path = Save(Pixels(Color.FromArgb(100, 100, 100)));
             BrightnessContrastControl brightness = new BrightnessContrastControl();
             ColorControl color = new ColorControl();
             GammaControl gamma = new GammaControl();
@@ -78,13 +84,58 @@ namespace SemitransparentTests
 
         private static void Adjust(Form host, string path, Control control, STTrackBar slider, Action refreshValues)
         {
-            PictureBox box = new PictureBox { ImageLocation = path };
+            PictureBox box = new PictureBox { WaitOnLoad = true, ImageLocation = path };
             host.Controls.Add(box);
             control.GetType().GetProperty("ActivePictureBox").SetValue(control, box);
             DemoFormTests.Call(slider, "OnKeyDown", new KeyEventArgs(Keys.Right));
             WaitFor(() => box.Image != null && ((Bitmap)box.Image).GetPixel(0, 0).G != 100);
+            Image adjusted = box.Image;
             refreshValues();
             WaitFor(() => ((Bitmap)box.Image).GetPixel(0, 0).G == 100);
+            // The image that was replaced has been released.
+            Assert.Throws<ArgumentException>(() => adjusted.Width);
+        }
+
+        [Fact]
+        public void BrightnessIsKeptWhenContrastChanges()
+        {
+            string path = Save(Pixels(Color.FromArgb(100, 100, 100)));
+            BrightnessContrastControl control = new BrightnessContrastControl();
+            using (Form host = new Form())
+            {
+                PictureBox box = new PictureBox { WaitOnLoad = true, ImageLocation = path };
+                host.Controls.AddRange(new Control[] { control, box });
+                host.Show();
+                control.ActivePictureBox = box;
+                control.ctrlBrightness.Value = 50;
+                WaitFor(() => box.Image != null && ((Bitmap)box.Image).GetPixel(0, 0).G == 150);
+                control.ctrlContrast.Value = -50;
+                WaitFor(() => ((Bitmap)box.Image).GetPixel(0, 0).G == 133);
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void SwitchingThePictureWhileASliderMovesKeepsEachControlWorking()
+        {
+            string path = Save(new Bitmap(800, 800));
+            BrightnessContrastControl brightness = new BrightnessContrastControl();
+            ColorControl color = new ColorControl();
+            GammaControl gamma = new GammaControl();
+            using (Form host = new Form())
+            {
+                PictureBox[] boxes = { new PictureBox { ImageLocation = path }, new PictureBox { ImageLocation = path } };
+                host.Controls.AddRange(new Control[] { brightness, color, gamma, boxes[0], boxes[1] });
+                host.Show();
+                for (int i = 0; i < 30; i++)
+                {
+                    brightness.ActivePictureBox = color.ActivePictureBox = gamma.ActivePictureBox = boxes[i % 2];
+                    brightness.ctrlBrightness.Value = color.CtrlGreen.Value = gamma.CtrlGreen.Value = i % 2 + 1;
+                    Application.DoEvents();
+                }
+                Assert.True(brightness.thread.IsAlive && color.thread.IsAlive && gamma.thread.IsAlive);
+            }
+            File.Delete(path);
         }
 
         private static void WaitFor(Func<bool> condition)

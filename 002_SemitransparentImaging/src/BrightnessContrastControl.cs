@@ -18,8 +18,8 @@ namespace SemitransparentImaging
         private Bitmap bitmap;
         public Thread thread;
         private AutoResetEvent action;
+        private object bitmapLock = new object();
         private int intContrastValue;
-        private int intBrightnessOldValue;
         private int intBrightnessValue;
         private IContainer components;
         public ControlSet ctrlBrightness;
@@ -34,23 +34,28 @@ namespace SemitransparentImaging
                 // assigning the same box again keeps the existing bitmap.
                 if ((value != null) & !Equals(this.pictureBox, value))
                 {
-                    this.pictureBox = value;
-                    try
+                    // The worker copies the bitmap under the same lock, so it never reads one
+                    // that is being disposed or a box paired with another box's bitmap.
+                    lock (this.bitmapLock)
                     {
-                        if (this.bitmap != null)
+                        this.pictureBox = value;
+                        try
                         {
-                            this.bitmap.Dispose();
-                            this.bitmap = null;
+                            if (this.bitmap != null)
+                            {
+                                this.bitmap.Dispose();
+                                this.bitmap = null;
+                            }
                         }
-                    }
-                    catch
-                    {
-                    }
-                    if (this.pictureBox.ImageLocation != null)
-                    {
-                        // Loaded from the file path rather than from Image, so every adjustment
-                        // starts from the unmodified file instead of stacking on the last result.
-                        this.bitmap = new Bitmap(this.pictureBox.ImageLocation);
+                        catch
+                        {
+                        }
+                        if (this.pictureBox.ImageLocation != null)
+                        {
+                            // Loaded from the file path rather than from Image, so every adjustment
+                            // starts from the unmodified file instead of stacking on the last result.
+                            this.bitmap = new Bitmap(this.pictureBox.ImageLocation);
+                        }
                     }
                 }
             }
@@ -102,37 +107,46 @@ namespace SemitransparentImaging
             while (true)
             {
                 this.action.WaitOne();
-                if (this.ActivePictureBox != null)
+                PictureBox box = null;
+                Bitmap copy = null;
+                lock (this.bitmapLock)
                 {
-                    if (this.bitmap != null)
+                    if (this.ActivePictureBox != null)
                     {
-                        // Only one adjustment is applied per pass: a brightness change wins,
-                        // otherwise contrast is applied, each to a fresh copy of the original.
-                        if (this.intBrightnessOldValue != this.intBrightnessValue)
+                        if (this.bitmap != null)
                         {
-                            this.ActivePictureBox.Image = ImageProcessing.Brightness(new Bitmap(this.bitmap), this.intBrightnessValue);
-                            this.RefreshActiveControl();
-                            this.intBrightnessOldValue = this.intBrightnessValue;
-                        }
-                        else
-                        {
-                            // Convert.ToSByte succeeds here because the range is clamped to
-                            // -100..100; values outside -128..127 would throw.
-                            this.ActivePictureBox.Image = ImageProcessing.Contrast(new Bitmap(this.bitmap), Convert.ToSByte(this.intContrastValue));
-                            this.RefreshActiveControl();
+                            box = this.ActivePictureBox;
+                            copy = new Bitmap(this.bitmap);
                         }
                     }
+                }
+                if (copy != null)
+                {
+                    // Each pass applies both adjustments to a fresh copy of the original, brightness
+                    // and then contrast. Convert.ToSByte succeeds here because the range is clamped
+                    // to -100..100; values outside -128..127 would throw.
+                    this.RefreshActiveControl(box, ImageProcessing.Contrast(ImageProcessing.Brightness(copy, this.intBrightnessValue), Convert.ToSByte(this.intContrastValue)));
                 }
             }
         }
 
-        private void RefreshActiveControl()
+        private void RefreshActiveControl(PictureBox box, Image image)
         {
             try
             {
-                RefreshDelegate method = pictureBox.Refresh;
-                // Refresh must run on the UI thread, so it is marshalled through Invoke; the
-                // exception is swallowed if the handle is gone.
+                RefreshDelegate method = delegate
+                {
+                    Image oldImage = box.Image;
+                    box.Image = image;
+                    if (oldImage != null)
+                    {
+                        oldImage.Dispose();
+                    }
+                    box.Refresh();
+                };
+                // The image is swapped and the one it replaces released on the UI thread, which
+                // paints it, so it is marshalled through Invoke; the exception is swallowed if the
+                // handle is gone.
                 this.Invoke(method);
             }
             catch
@@ -156,15 +170,19 @@ namespace SemitransparentImaging
                 {
                     components.Dispose();
                 }
-                try
+                lock (this.bitmapLock)
                 {
-                    if (this.bitmap != null)
+                    try
                     {
-                        this.bitmap.Dispose();
+                        if (this.bitmap != null)
+                        {
+                            this.bitmap.Dispose();
+                            this.bitmap = null;
+                        }
                     }
-                }
-                catch
-                {
+                    catch
+                    {
+                    }
                 }
             }
             base.Dispose(disposing);

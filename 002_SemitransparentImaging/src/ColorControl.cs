@@ -15,6 +15,7 @@ namespace SemitransparentImaging
 		private Bitmap sourceBitmap;
 		public Thread thread;
 		private AutoResetEvent updateEvent;
+		private object sourceLock = new object();
 		private int red;
 		private int green;
 		private int blue;
@@ -34,21 +35,26 @@ namespace SemitransparentImaging
 				{
                     if (activePictureBox != value)
 					{
-						activePictureBox = value;
-						try
+						// The worker copies sourceBitmap under the same lock, so it never reads one
+						// that is being disposed or a box paired with another box's bitmap.
+						lock (sourceLock)
 						{
-							if (sourceBitmap != null)
+							activePictureBox = value;
+							try
 							{
-								sourceBitmap.Dispose();
+								if (sourceBitmap != null)
+								{
+									sourceBitmap.Dispose();
+								}
 							}
-						}
-						catch
-						{
-						}
-						sourceBitmap = null;
-						if (activePictureBox.ImageLocation != null)
-						{
-							sourceBitmap = new Bitmap(activePictureBox.ImageLocation);
+							catch
+							{
+							}
+							sourceBitmap = null;
+							if (activePictureBox.ImageLocation != null)
+							{
+								sourceBitmap = new Bitmap(activePictureBox.ImageLocation);
+							}
 						}
 					}
 				}
@@ -111,23 +117,42 @@ namespace SemitransparentImaging
 			while (true)
 			{
 				updateEvent.WaitOne();
-				if (ActivePictureBox != null)
+				PictureBox pictureBox = null;
+				Bitmap picture = null;
+				lock (sourceLock)
 				{
-					if (sourceBitmap != null)
+					if (ActivePictureBox != null)
 					{
-						ActivePictureBox.Image =	ImageProcessing.Color(new Bitmap(sourceBitmap), red,green, blue);
-						RefreshPicture();
+						if (sourceBitmap != null)
+						{
+							pictureBox = ActivePictureBox;
+							picture = new Bitmap(sourceBitmap);
+						}
 					}
+				}
+				if (picture != null)
+				{
+					RefreshPicture(pictureBox, ImageProcessing.Color(picture, red,green, blue));
 				}
 			}
 		}
 
 		private delegate void RefreshDelegate();
-		private void RefreshPicture()
+		private void RefreshPicture(PictureBox pictureBox, Image image)
 		{
 			try
 			{
-				RefreshDelegate payloadDelegate = new RefreshDelegate(ActivePictureBox.Refresh);
+				// The image is swapped and the one it replaces released on the UI thread, which paints it.
+				RefreshDelegate payloadDelegate = delegate
+				{
+					Image oldImage = pictureBox.Image;
+					pictureBox.Image = image;
+					if (oldImage != null)
+					{
+						oldImage.Dispose();
+					}
+					pictureBox.Refresh();
+				};
 				Invoke(payloadDelegate);
 			}
 			catch
@@ -151,15 +176,19 @@ namespace SemitransparentImaging
 			{
 				if ( components != null )
 					components.Dispose();
-				try
+				lock (sourceLock)
 				{
-					if (sourceBitmap != null)
+					try
 					{
-						sourceBitmap.Dispose();
+						if (sourceBitmap != null)
+						{
+							sourceBitmap.Dispose();
+						}
 					}
-				}
-				catch
-				{
+					catch
+					{
+					}
+					sourceBitmap = null;
 				}
 			}
 			base.Dispose( disposing );
