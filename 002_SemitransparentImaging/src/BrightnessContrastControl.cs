@@ -134,16 +134,7 @@ namespace SemitransparentImaging
         {
             try
             {
-                RefreshDelegate method = delegate
-                {
-                    Image oldImage = box.Image;
-                    box.Image = image;
-                    if (oldImage != null)
-                    {
-                        oldImage.Dispose();
-                    }
-                    box.Refresh();
-                };
+                RefreshDelegate method = delegate { ImageProcessing.Show(box, image); };
                 // The image is swapped and the one it replaces released on the UI thread, which
                 // paints it, so it is marshalled through Invoke; the exception is swallowed if the
                 // handle is gone.

@@ -143,16 +143,7 @@ namespace SemitransparentImaging
 			try
 			{
 				// The image is swapped and the one it replaces released on the UI thread, which paints it.
-				RefreshDelegate payloadDelegate = delegate
-				{
-					Image oldImage = pictureBox.Image;
-					pictureBox.Image = image;
-					if (oldImage != null)
-					{
-						oldImage.Dispose();
-					}
-					pictureBox.Refresh();
-				};
+				RefreshDelegate payloadDelegate = delegate { ImageProcessing.Show(pictureBox, image); };
 				Invoke(payloadDelegate);
 			}
 			catch

@@ -4,9 +4,11 @@ namespace SemitransparentImaging
     using System.Drawing;
     using System.Drawing.Imaging;
     using System.Runtime.InteropServices;
+    using System.Windows.Forms;
 
     /// <summary>
     /// Adjusts the red, green and blue channels of a bitmap in place and returns it; alpha is kept.
+    /// Show puts a result in a picture box.
     /// </summary>
     public static class ImageProcessing
     {
@@ -35,6 +37,21 @@ namespace SemitransparentImaging
                 return bitmap;
             }
             return Apply(bitmap, GammaTable(red), GammaTable(green), GammaTable(blue));
+        }
+
+        /// <summary>
+        /// Shows image in box, releases the image it replaces and repaints the box; the imaging
+        /// controls call it on the UI thread, which paints the box.
+        /// </summary>
+        internal static void Show(PictureBox box, Image image)
+        {
+            Image oldImage = box.Image;
+            box.Image = image;
+            if (oldImage != null)
+            {
+                oldImage.Dispose();
+            }
+            box.Refresh();
         }
 
         private static byte[] GammaTable(double gamma)
