@@ -90,7 +90,6 @@ namespace SemitransparentImaging
 
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(ControlSet));
             this.label = new Label();
             this.numericUpDown = new NumericUpDown();
             this.trackBar = new STTrackBar();
@@ -100,34 +99,34 @@ namespace SemitransparentImaging
             this.label.ForeColor = Color.LightGray;
             this.label.Location = new Point(0, 2);
             this.label.Name = "label";
-            this.label.Size = new Size(0x1d, 13);
+            this.label.Size = new Size(29, 13);
             this.label.TabIndex = 0;
             this.label.Text = "label";
-            this.numericUpDown.Location = new Point(0x86, 0x13);
-            this.numericUpDown.Maximum = 0xff;
+            this.numericUpDown.Location = new Point(134, 19);
+            this.numericUpDown.Maximum = 255;
             this.numericUpDown.Name = "numericUpDown";
-            this.numericUpDown.Size = new Size(0x23, 20);
+            this.numericUpDown.Size = new Size(35, 20);
             this.numericUpDown.TabIndex = 2;
             this.trackBar.BackColor = Color.Transparent;
             this.trackBar.BorderColor = SystemColors.ActiveBorder;
             this.trackBar.DrawTickLineAndText = false;
             this.trackBar.Font = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.trackBar.ForeColor = Color.FromArgb(0x7b, 0x7d, 0x7b);
+            this.trackBar.ForeColor = Color.FromArgb(123, 125, 123);
             this.trackBar.IndentHeight = 4;
             this.trackBar.IndentWidth = 4;
-            this.trackBar.Location = new Point(4, 0x10);
+            this.trackBar.Location = new Point(4, 16);
             this.trackBar.Maximum = 10;
             this.trackBar.Minimum = 0;
             this.trackBar.Name = "trackBar";
-            this.trackBar.Size = new Size(0x7c, 30);
+            this.trackBar.Size = new Size(124, 30);
             this.trackBar.TabIndex = 3;
             this.trackBar.TextTickStyle = TickStyle.None;
-            this.trackBar.TickColor = Color.FromArgb(0x94, 0x92, 0x94);
+            this.trackBar.TickColor = Color.FromArgb(148, 146, 148);
             this.trackBar.TickHeight = 4;
             this.trackBar.TickStyle = TickStyle.None;
-            this.trackBar.TrackerColor = Color.FromArgb(0x18, 130, 0xc6);
-            this.trackBar.TrackerSize = new Size(9, 0x10);
-            this.trackBar.TrackLineColor = Color.FromArgb(90, 0x5d, 90);
+            this.trackBar.TrackerColor = Color.FromArgb(24, 130, 198);
+            this.trackBar.TrackerSize = new Size(9, 16);
+            this.trackBar.TrackLineColor = Color.FromArgb(90, 93, 90);
             this.trackBar.TrackLineHeight = 3;
             this.trackBar.Value = 0;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
@@ -137,7 +136,7 @@ namespace SemitransparentImaging
             this.Controls.Add(this.numericUpDown);
             this.Controls.Add(this.label);
             this.Name = "ControlSet";
-            this.Size = new Size(0xae, 0x3c);
+            this.Size = new Size(174, 60);
             this.numericUpDown.EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
