@@ -5,7 +5,6 @@ namespace SemitransparentImaging
     using System.Drawing;
     using System.Threading;
     using System.Windows.Forms;
-    using System.Runtime.CompilerServices;
 
     /// <summary>
     /// Hosts a brightness slider and a contrast slider, each ranged -100 to 100, and re-renders the
@@ -17,7 +16,7 @@ namespace SemitransparentImaging
         private PictureBox pictureBox;
         private Bitmap bitmap;
         public Thread thread;
-        private AutoResetEvent action;
+        private AutoResetEvent updateEvent;
         private object bitmapLock = new object();
         private int intContrastValue;
         private int intBrightnessValue;
@@ -30,9 +29,8 @@ namespace SemitransparentImaging
             get => this.pictureBox;
             set
             {
-                // Non-short-circuit & is harmless here because Equals accepts a null argument;
-                // assigning the same box again keeps the existing bitmap.
-                if ((value != null) & !Equals(this.pictureBox, value))
+                // Assigning the same box again keeps the existing bitmap.
+                if (value != null && this.pictureBox != value)
                 {
                     // The worker copies the bitmap under the same lock, so it never reads one
                     // that is being disposed or a box paired with another box's bitmap.
@@ -69,10 +67,10 @@ namespace SemitransparentImaging
             this.ctrlContrast.Text = "Contrast";
             this.ctrlBrightness.ValueChanged += ctrlBrightness_ValueChanged;
             this.ctrlContrast.ValueChanged += ctrlContrast_ValueChanged;
-            this.action = new AutoResetEvent(false);
+            this.updateEvent = new AutoResetEvent(false);
             // Runs for the life of the process; IsBackground lets the application exit without
             // stopping it.
-            this.thread = new Thread(this.EchoProcedure);
+            this.thread = new Thread(this.ProcessLoop);
             this.thread.Name = "Brightness/Contrast";
             this.thread.IsBackground = true;
             this.thread.Start();
@@ -93,20 +91,20 @@ namespace SemitransparentImaging
             this.intContrastValue = this.ctrlContrast.trackBar.Value;
             // AutoResetEvent coalesces rapid changes: several Sets before the worker wakes produce
             // one pass using the latest values.
-            this.action.Set();
+            this.updateEvent.Set();
         }
 
         private void ctrlBrightness_ValueChanged(object sender, EventArgs e)
         {
             this.intBrightnessValue = this.ctrlBrightness.trackBar.Value;
-            this.action.Set();
+            this.updateEvent.Set();
         }
 
-        private void EchoProcedure()
+        private void ProcessLoop()
         {
             while (true)
             {
-                this.action.WaitOne();
+                this.updateEvent.WaitOne();
                 PictureBox box = null;
                 Bitmap copy = null;
                 lock (this.bitmapLock)
@@ -188,9 +186,9 @@ namespace SemitransparentImaging
             // ctrlContrast
             // 
             this.ctrlContrast.BackColor = Color.Transparent;
-            this.ctrlContrast.Location = new Point(2, 0x2f);
+            this.ctrlContrast.Location = new Point(2, 47);
             this.ctrlContrast.Name = "ctrlContrast";
-            this.ctrlContrast.Size = new Size(0xad, 0x3f);
+            this.ctrlContrast.Size = new Size(173, 63);
             this.ctrlContrast.TabIndex = 1;
             this.ctrlContrast.Value = 0;
             // 
@@ -199,7 +197,7 @@ namespace SemitransparentImaging
             this.ctrlBrightness.BackColor = Color.Transparent;
             this.ctrlBrightness.Location = new Point(3, 2);
             this.ctrlBrightness.Name = "ctrlBrightness";
-            this.ctrlBrightness.Size = new Size(0xad, 0x3f);
+            this.ctrlBrightness.Size = new Size(173, 63);
             this.ctrlBrightness.TabIndex = 0;
             this.ctrlBrightness.Value = 0;
             // 
@@ -211,7 +209,7 @@ namespace SemitransparentImaging
             this.Controls.Add(this.ctrlContrast);
             this.Controls.Add(this.ctrlBrightness);
             this.Name = "BrightnessContrastControl";
-            this.Size = new Size(0xb3, 110);
+            this.Size = new Size(179, 110);
             this.ResumeLayout(false);
         }
 
