@@ -65,8 +65,8 @@ namespace DemoApplication
                 cbBgHatchPattern.Items.Add(values.GetValue(i));
                 cbCtrlBHatchPattern.Items.Add(values.GetValue(i));
             }
-            // Setting the selection here fires brush_Changed, because its handler was attached at
-            // line 61. The designer leaves the hatch radio checked, so that call reads only the
+            // Setting the selection here fires brush_Changed, because its handler was attached
+            // above. The designer leaves the hatch radio checked, so that call reads only the
             // hatch combo and applies the initial background brush.
             cbBgHatchPattern.SelectedItem = HatchStyle.Weave;
             cbCtrlBHatchPattern.SelectedItem = HatchStyle.Percent25;
